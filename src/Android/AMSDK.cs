@@ -30,6 +30,12 @@ namespace LorroZa.Android
                 .CallStatic("setTestMode", testMode);
         }
 
+        public static void SetLogLevel(int level)
+        {
+            lorrozaSdkClass
+                .CallStatic("setLogLevel", level);
+        }
+
         public static void SetUserConsent(bool consent)
         {
             AndroidJavaObject consentObj;
