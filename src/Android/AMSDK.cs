@@ -48,10 +48,10 @@ namespace LorroZa.Android
                 .CallStatic("setGdprConsent", Util.getCurrentActivity(), consentObj);
         }
 
-        public static void SetUserIdentifier(string iserId)
+        public static void SetUserIdentifier(string userId)
         {
             lorrozaSdkClass
-                .CallStatic("setUserIdentifier", iserId);
+                .CallStatic("setUserIdentifier", userId);
         }
 
         public static void ShowConsentMessage()

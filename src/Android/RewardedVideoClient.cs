@@ -11,7 +11,7 @@ namespace LorroZa.Android
     /// </summary>
     public class RewardedVideoClient : AndroidJavaProxy, IRewardedVideoClient
     {
-        private AndroidJavaClass rViedoJavaClass;
+        private AndroidJavaClass rewardedVideoJavaClass;
 
         public event EventHandler<EventArgs> OnAdDidLoad;
         public event EventHandler<AMFailedEventArgs> OnAdDidFailToLoad;
@@ -23,27 +23,27 @@ namespace LorroZa.Android
         public RewardedVideoClient()
             : base(Consts.RWListenerClassName)
         {
-            rViedoJavaClass = new AndroidJavaClass(Consts.RVideoClassName);
+            rewardedVideoJavaClass = new AndroidJavaClass(Consts.RVideoClassName);
             // Registers this proxy as the Java listener for rewarded video events.
-            rViedoJavaClass
+            rewardedVideoJavaClass
                 .CallStatic("setListener", this);
         }
 
         public bool IsLoaded()
         {
-            return rViedoJavaClass
+            return rewardedVideoJavaClass
                 .CallStatic<bool>("isReady");
         }
 
         public void Load()
         {
-            rViedoJavaClass
+            rewardedVideoJavaClass
                 .CallStatic("load", Util.getCurrentActivity());
         }
 
         public void Show()
         {
-            rViedoJavaClass
+            rewardedVideoJavaClass
                 .CallStatic("show", Util.getCurrentActivity());
         }
 

@@ -17,7 +17,7 @@ namespace LorroZa.Api
         {
             LorrozaBanner_Bottom = 1 << 0,
             LorrozaBanner_Top = 1 << 1,
-            LorrozaInterstitital = 1 << 2,
+            LorrozaInterstitial = 1 << 2,
             LorrozaRewarded = 1 << 3
         }
 
