@@ -66,10 +66,10 @@ namespace LorroZa.Android
                 .CallStatic("showGdprNotice", Util.getCurrentActivity(), default(AndroidJavaObject));
         }
 
-        public static void ShowConsentMessageAutomatically(bool boolean)
+        public static void ShowConsentMessageAutomatically(bool showAutomatically)
         {
             lorrozaSdkClass
-                .CallStatic("showConsentAutomatically", boolean);
+                .CallStatic("showConsentAutomatically", showAutomatically);
         }
 
         public static bool UserConsent()

@@ -43,9 +43,9 @@ namespace LorroZa.Api
             ClientFactory.ShowConsentMessage();
         }
 
-        public static void ShowConsentMessageAutomatically(bool boolean)
+        public static void ShowConsentMessageAutomatically(bool showAutomatically)
         {
-            ClientFactory.ShowConsentMessageAutomatically(boolean);
+            ClientFactory.ShowConsentMessageAutomatically(showAutomatically);
         }
 
         /// <summary>

@@ -57,10 +57,10 @@ namespace LorroZa.Platforms
 #endif
         }
 
-        public static void ShowConsentMessageAutomatically(bool boolean)
+        public static void ShowConsentMessageAutomatically(bool showAutomatically)
         {
 #if UNITY_ANDROID && !UNITY_EDITOR
-            Android.AMSDK.ShowConsentMessageAutomatically(boolean);
+            Android.AMSDK.ShowConsentMessageAutomatically(showAutomatically);
 #endif
         }
 
